@@ -46,10 +46,7 @@ namespace Galsatia.CyclesCalendar.Helper
 
         public static bool Exists(string filename)
         {
-            // GetFileNames treats the name as a search pattern, so wildcards can match other
-            // files.
-            var strArray1 = GetIsoStore().GetFileNames(filename);
-            return strArray1.Length > 0;
+            return GetIsoStore().FileExists(filename);
         }
     }
 }

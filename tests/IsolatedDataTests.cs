@@ -20,6 +20,8 @@ namespace Galsatia.CyclesCalendar.Tests
             IsolatedData.Write("notes.txt", "a");
             Assert.True(IsolatedData.Exists("notes.txt"));
             Assert.False(IsolatedData.Exists("nothing.txt"));
+            Assert.False(IsolatedData.Exists("notes*"));
+            Assert.False(IsolatedData.Exists("notes.tx?"));
         }
 
         [Fact]

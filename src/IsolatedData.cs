@@ -15,8 +15,8 @@ namespace Galsatia.CyclesCalendar.Helper
             {
                 // UnicodeEncoding writes UTF-16 little-endian without a byte order mark; Read must
                 // decode with the same encoding.
-                byte[] byteArrray = ConvertStringToByteArray(data);
-                isoStream.Write(byteArrray, 0, byteArrray.Length);
+                byte[] byteArray = ConvertStringToByteArray(data);
+                isoStream.Write(byteArray, 0, byteArray.Length);
             }
         }
 
